@@ -34,7 +34,6 @@ public class Plugin : BasePlugin
                 // Skipping the original Update leaves the player under plain physics, so they land
                 // wherever they fall.
                 return false;
-                
             }
             return true; // return true to execute other Update functions
         }
@@ -45,14 +44,13 @@ public class Plugin : BasePlugin
         {
             // Here we check if player is far below the map section
             // If so that means that player is falling too long - it needs to land with lethal damage
-            
+
             LG_Geomorph comp = __instance.m_owner.CourseNode.m_area.GetComponentInParent<LG_Geomorph>();
             if (comp.name.Contains("geo_64x64_mining_refinery_X_HA_05_drop"))
             {
                 // The cutoff is 40 units below the geomorph's origin. For example, with the
                 // geomorph at y = -100, a player landing below y = -140 dies.
-                if   (__instance.m_owner.Position.y <
-                     comp.transform.position.y - 40)
+                if (__instance.m_owner.Position.y < comp.transform.position.y - 40)
                 {
                     Debug.Log("SolreVio debug: player " + __instance.m_owner.PlayerName + " kicks the buquet");
                     // Damage of 9000 is meant to exceed any player's health so the landing is
